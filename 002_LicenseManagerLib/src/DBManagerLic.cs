@@ -30,6 +30,13 @@ namespace LicenseManagerLib
             dbNameFullPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + dbName;
             sqlCon = new SQLiteConnection("Data Source = " + dbNameFullPath + ";  Version = 3; New = True; Compress = True;");
             sqlCon.Open();
+
+            // A new database gets the Licenses table with the columns InsertNewLicenseToDb names.
+            using (SQLiteCommand cmd = sqlCon.CreateCommand())
+            {
+                cmd.CommandText = "Create table if not exists Licenses (Id integer primary key autoincrement, FirstName text, LastName text, BusinessName text, Email text, TelNumber text, ExtendedMonitors integer, LicenseType integer, Version text, ComputerID text, ExpirationData text, IssuedDate text, Description text)";
+                cmd.ExecuteNonQuery();
+            }
         }
 
         public static void Close()

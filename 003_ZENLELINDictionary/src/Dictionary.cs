@@ -41,12 +41,11 @@ namespace ZENLELINDictionary
       try
       {
         string temp_str = "";
-        // The existence check and the load build the path the same way, from CommonApplicationData
-        // plus a fixed name. Change both together, or the check no longer guards the file that is
-        // loaded.
-        if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Bravavan Technologies"))
+        // The existence check and the load build the same path: SoftwareProperties.xml in the data
+        // folder under CommonApplicationData, the file ClientProperties writes the version into.
+        if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Bravavan Technologies\\SoftwareProperties.xml"))
         {
-            XDocument doc = XDocument.Load(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Bravavan Technologies");
+            XDocument doc = XDocument.Load(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Bravavan Technologies\\SoftwareProperties.xml");
           // If the root has no Version child, el is null and reading Value throws. The catch below
           // turns that into an empty string.
           XElement el = doc.Root.Element("Version");
