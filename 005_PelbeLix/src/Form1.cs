@@ -822,8 +822,8 @@ namespace PelbeLix
                     var itemAtPoint = destinationFLP.GetChildAtPoint(point);
                     var itemIndex = destinationFLP.Controls.GetChildIndex(itemAtPoint, false);
                     // A drop on empty space finds no child, so GetChildIndex returns -1.
-                    // SetChildIndex with -1 moves the control to the end.
-                    destinationFLP.Controls.SetChildIndex(data, itemIndex);
+                    // That -1 stands for the end, since Mono's SetChildIndex does not take -1.
+                    destinationFLP.Controls.SetChildIndex(data, itemIndex == -1 ? destinationFLP.Controls.Count - 1 : itemIndex);
                     destinationFLP.Invalidate();
                     sourceFLP.Invalidate();
                 }
@@ -832,7 +832,7 @@ namespace PelbeLix
                     var point = destinationFLP.PointToClient(new Point(e.X, e.Y));
                     var itemAtPoint = destinationFLP.GetChildAtPoint(point);
                     var itemIndex = destinationFLP.Controls.GetChildIndex(itemAtPoint, false);
-                    destinationFLP.Controls.SetChildIndex(data, itemIndex);
+                    destinationFLP.Controls.SetChildIndex(data, itemIndex == -1 ? destinationFLP.Controls.Count - 1 : itemIndex);
                     destinationFLP.Invalidate();
                 }
 
@@ -966,7 +966,7 @@ namespace PelbeLix
                 var point = _destination3.PointToClient(new Point(ep.X, ep.Y));
                 var itemAtPoint = _destination3.GetChildAtPoint(point);
                 var itemIndex = _destination3.Controls.GetChildIndex(itemAtPoint, false);
-                _destination3.Controls.SetChildIndex(data, itemIndex);
+                _destination3.Controls.SetChildIndex(data, itemIndex == -1 ? _destination3.Controls.Count - 1 : itemIndex);
                 _destination3.Invalidate();
                 _source3.Invalidate();
             }
@@ -975,7 +975,7 @@ namespace PelbeLix
                 var point = _destination3.PointToClient(new Point(ep.X, ep.Y));
                 var itemAtPoint = _destination3.GetChildAtPoint(point);
                 var itemIndex = _destination3.Controls.GetChildIndex(itemAtPoint, false);
-                _destination3.Controls.SetChildIndex(data, itemIndex);
+                _destination3.Controls.SetChildIndex(data, itemIndex == -1 ? _destination3.Controls.Count - 1 : itemIndex);
                 _destination3.Invalidate();
             }
         }
@@ -1085,7 +1085,7 @@ namespace PelbeLix
                 var point = _destination2.PointToClient(new Point(ep.X, ep.Y));
                 var itemAtPoint = _destination2.GetChildAtPoint(point);
                 var itemIndex = _destination2.Controls.GetChildIndex(itemAtPoint, false);
-                _destination2.Controls.SetChildIndex(data, itemIndex);
+                _destination2.Controls.SetChildIndex(data, itemIndex == -1 ? _destination2.Controls.Count - 1 : itemIndex);
                 _destination2.Invalidate();
                 _source2.Invalidate();
             }
@@ -1094,7 +1094,7 @@ namespace PelbeLix
                 var point = _destination2.PointToClient(new Point(ep.X, ep.Y));
                 var itemAtPoint = _destination2.GetChildAtPoint(point);
                 var itemIndex = _destination2.Controls.GetChildIndex(itemAtPoint, false);
-                _destination2.Controls.SetChildIndex(data, itemIndex);
+                _destination2.Controls.SetChildIndex(data, itemIndex == -1 ? _destination2.Controls.Count - 1 : itemIndex);
                 _destination2.Invalidate();
             }
         }
@@ -1208,7 +1208,7 @@ namespace PelbeLix
                 var point = _destination.PointToClient(new Point(ep.X, ep.Y));
                 var itemAtPoint = _destination.GetChildAtPoint(point);
                 var itemIndex = _destination.Controls.GetChildIndex(itemAtPoint, false);
-                _destination.Controls.SetChildIndex(data, itemIndex);
+                _destination.Controls.SetChildIndex(data, itemIndex == -1 ? _destination.Controls.Count - 1 : itemIndex);
                 _destination.Invalidate();
                 _source.Invalidate();
             }
@@ -1217,7 +1217,7 @@ namespace PelbeLix
                 var point = _destination.PointToClient(new Point(ep.X, ep.Y));
                 var itemAtPoint = _destination.GetChildAtPoint(point);
                 var itemIndex = _destination.Controls.GetChildIndex(itemAtPoint, false);
-                _destination.Controls.SetChildIndex(data, itemIndex);
+                _destination.Controls.SetChildIndex(data, itemIndex == -1 ? _destination.Controls.Count - 1 : itemIndex);
                 _destination.Invalidate();
             }
         }
