@@ -219,8 +219,6 @@ namespace PelbeLix
             // 
             // MDisplayCtrl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Name = "MDisplayCtrl";
             this.ResumeLayout(false);
             this.PerformLayout();

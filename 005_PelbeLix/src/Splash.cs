@@ -26,6 +26,15 @@ namespace PelbeLix
             closeTimer.Start();
         }
 
+        /// <summary>
+        /// A click also ends the splash: under Mono the splash, shown as a dialog, takes all
+        /// input from the main form.
+        /// </summary>
+        private void Splash_Click(object sender, EventArgs e)
+        {
+            shouldShow(false);
+        }
+
         private void closeTimer_Tick(object sender, EventArgs e)
         {
             if (!shouldShow())
@@ -60,6 +69,7 @@ namespace PelbeLix
             this.lblWindowsId.Name = "lblWindowsId";
             this.lblWindowsId.TabIndex = 0;
             this.lblWindowsId.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblWindowsId.Click += new System.EventHandler(this.Splash_Click);
             // 
             // lblScreenName
             // 
@@ -70,6 +80,7 @@ namespace PelbeLix
             this.lblScreenName.Size = new System.Drawing.Size(300, 40);
             this.lblScreenName.TabIndex = 1;
             this.lblScreenName.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblScreenName.Click += new System.EventHandler(this.Splash_Click);
             // 
             // closeTimer
             // 
@@ -89,6 +100,7 @@ namespace PelbeLix
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.TopMost = true;
+            this.Click += new System.EventHandler(this.Splash_Click);
             this.ResumeLayout(false);
         }
     }

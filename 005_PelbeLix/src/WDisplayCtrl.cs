@@ -146,9 +146,10 @@ namespace PelbeLix
             {
                 screen.ScreenNumber = (col + row * wall.WallDisplayCol).ToString();
             }
+            // Added first: a flow panel it leaves would otherwise lay it out again.
+            Panel.Controls.Add(screen);
             screen.Location = location;
             screen.Size = CurrentSize;
-            Panel.Controls.Add(screen);
             if (!Screens.Contains(screen))
             {
                 Screens.Add(screen);

@@ -71,16 +71,15 @@ namespace System.ServiceProcess
 
         private static void AssignSourceIds()
         {
-            using (RegistryKey deviceMap = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\ELDELIN\iDisplay\DeviceMap", true))
+            // Left open: under Mono, closing a key drops what other open handles of it hold.
+            RegistryKey deviceMap = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\ELDELIN\iDisplay\DeviceMap", true);
+            Screen[] screens = Screen.AllScreens;
+            for (int i = 0; i < screens.Length; i++)
             {
-                Screen[] screens = Screen.AllScreens;
-                for (int i = 0; i < screens.Length; i++)
+                object value = deviceMap.GetValue(screens[i].DeviceName);
+                if (value != null && Convert.ToInt64(value) == 0)
                 {
-                    object value = deviceMap.GetValue(screens[i].DeviceName);
-                    if (value != null && Convert.ToInt64(value) == 0)
-                    {
-                        deviceMap.SetValue(screens[i].DeviceName, i + 1, RegistryValueKind.DWord);
-                    }
+                    deviceMap.SetValue(screens[i].DeviceName, i + 1, RegistryValueKind.DWord);
                 }
             }
         }
