@@ -21,6 +21,8 @@ namespace PelbeLix
         private const int defaultRows = 2;
         private bool highlightDropZones;
         private bool updatingEditors;
+        private float labelFontSize = 12f;
+        private Point labelLocation = new Point(4, 17);
 
         /// <summary>
         /// A plain panel: screens sit at absolute cell positions.
@@ -150,6 +152,8 @@ namespace PelbeLix
             Panel.Controls.Add(screen);
             screen.Location = location;
             screen.Size = CurrentSize;
+            screen.MainTextlbl.Font = new Font(screen.MainTextlbl.Font.Name, labelFontSize);
+            screen.MainTextlbl.Location = labelLocation;
             if (!Screens.Contains(screen))
             {
                 Screens.Add(screen);
@@ -242,12 +246,12 @@ namespace PelbeLix
             {
                 size = new Size(MaxScreenwidth * percent / 100, MaxScreenHeight * percent / 100);
             }
-            float fontSize = zoomValue(percent, labelFontSize25, labelFontSize50, labelFontSize75, labelFontSize100);
-            if (fontSize <= 0)
+            labelFontSize = zoomValue(percent, labelFontSize25, labelFontSize50, labelFontSize75, labelFontSize100);
+            if (labelFontSize <= 0)
             {
-                fontSize = Math.Max(5f, 12f * percent / 100);
+                labelFontSize = Math.Max(5f, 12f * percent / 100);
             }
-            Point labelLocation = zoomValue(percent, labelRatio25, labelRatio50, labelRatio75, labelRatio100);
+            labelLocation = zoomValue(percent, labelRatio25, labelRatio50, labelRatio75, labelRatio100);
             if (labelLocation.IsEmpty)
             {
                 labelLocation = new Point(4 * percent / 100, 17 * percent / 100);
@@ -258,7 +262,7 @@ namespace PelbeLix
                 screen.Location = new Point(screen.Location.X / CurrentSize.Width * size.Width, screen.Location.Y / CurrentSize.Height * size.Height);
             }
             CurrentSize = size;
-            SetAllScreensSize(false, fontSize, labelLocation);
+            SetAllScreensSize(false, labelFontSize, labelLocation);
             Panel.Invalidate();
         }
 
