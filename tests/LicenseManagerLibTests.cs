@@ -11,11 +11,18 @@ using Xunit;
 
 namespace Tests
 {
-    public class LicenseCreateFormTests
+    public class LicenseCreateFormTests : IDisposable
     {
+        private LicenseCreateForm form;
+
         public LicenseCreateFormTests()
         {
             TestData.Setup();
+        }
+
+        public void Dispose()
+        {
+            form?.Dispose();
         }
 
         private static ClientProperties Request(LicenseTypes type, int monitors = 2)
@@ -28,11 +35,11 @@ namespace Tests
             };
         }
 
-        private static LicenseCreateForm LoadedForm(ClientProperties request)
+        private LicenseCreateForm LoadedForm(ClientProperties request)
         {
             string path = TestData.TempFile("request.xml");
             request.Save(path);
-            var form = new LicenseCreateForm();
+            form = new LicenseCreateForm();
             form.Show();
             form.GetType().GetMethod("loadClientProperties", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { path });
             return form;
