@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PelbeLix
@@ -308,6 +310,58 @@ namespace PelbeLix
         public virtual void RemoveScreen(CutsomCtrl screen)
         {
 
+        }
+
+        /// <summary>
+        /// Lays the group labels out from the left of the top bar and puts the add button after
+        /// the last one.
+        /// </summary>
+        protected void LayoutGroupLabels(IEnumerable<GroupLabel> groups)
+        {
+            int left = 0;
+            foreach (var group in groups)
+            {
+                group.Location = new Point(left, 0);
+                left += group.Width + 2;
+            }
+            BtnAdd.Left = left;
+        }
+
+        /// <summary>
+        /// Each group label shows how many screens carry its group name.
+        /// </summary>
+        protected void CountGroupScreens(IEnumerable<GroupLabel> groups)
+        {
+            foreach (var group in groups)
+            {
+                group.ScreensCount = Screens.Count(s => s.GroupId == group.GroupName);
+            }
+        }
+
+        /// <summary>
+        /// Unmarks the previous current group and marks the new one pink with the Tag "Selected".
+        /// </summary>
+        protected static void MarkCurrentGroup(GroupLabel previous, GroupLabel current)
+        {
+            if (previous != null)
+            {
+                previous.BackColor = SystemColors.ButtonHighlight;
+                previous.Tag = null;
+            }
+            if (current != null)
+            {
+                current.BackColor = Color.Pink;
+                current.Tag = "Selected";
+            }
+        }
+
+        /// <summary>
+        /// The group label of a click on the label itself or on one of its texts.
+        /// </summary>
+        protected static GroupLabel ClickedGroup(object sender)
+        {
+            var control = (Control)sender;
+            return control as GroupLabel ?? (GroupLabel)control.Parent;
         }
 
         private void Panel_Paint(object sender, PaintEventArgs e)

@@ -69,17 +69,11 @@ namespace PelbeLix
         }
 
         /// <summary>
-        /// Lays the group labels out from the left and puts the add button after the last one.
+        /// Lays the group labels out again and puts the add button after the last one.
         /// </summary>
         public void SetBtnAddLeft()
         {
-            int left = 0;
-            foreach (var group in groups)
-            {
-                group.Location = new Point(left, 0);
-                left += group.Width + 2;
-            }
-            BtnAdd.Left = left;
+            LayoutGroupLabels(groups);
         }
 
         /// <summary>
@@ -122,7 +116,7 @@ namespace PelbeLix
             screen.UpdateFont();
             Panel.Controls.Add(screen);
             Screens.Add(screen);
-            updateCounts();
+            CountGroupScreens(groups);
             Panel.Invalidate();
         }
 
@@ -130,13 +124,13 @@ namespace PelbeLix
         {
             Panel.Controls.Remove(screen);
             Screens.Remove(screen);
-            updateCounts();
+            CountGroupScreens(groups);
         }
 
         public override void BtnAdd_Click(object sender, EventArgs e)
         {
             int next = groups.Select(g => int.Parse(g.GroupName)).DefaultIfEmpty(-1).Max() + 1;
-            AddLabel(new GroupLabel(LocalizedGroupName) { GroupName = next.ToString() }, true, true);
+            AddLabel(new GroupLabel(LocalizedGroupName) { GroupName = next.ToString(), ScreensCount = 0 }, true, true);
         }
 
         /// <summary>
@@ -173,33 +167,15 @@ namespace PelbeLix
             SetBtnAddLeft();
         }
 
-        private void updateCounts()
-        {
-            foreach (var group in groups)
-            {
-                group.ScreensCount = Screens.Count(s => s.GroupId == group.GroupName);
-            }
-        }
-
         private void selectGroup(GroupLabel group)
         {
-            if (currentGroup != null)
-            {
-                currentGroup.BackColor = SystemColors.ButtonHighlight;
-                currentGroup.Tag = null;
-            }
+            MarkCurrentGroup(currentGroup, group);
             currentGroup = group;
-            if (currentGroup != null)
-            {
-                currentGroup.BackColor = Color.Pink;
-                currentGroup.Tag = "Selected";
-            }
         }
 
         private void groupLabel_Click(object sender, EventArgs e)
         {
-            var control = (System.Windows.Forms.Control)sender;
-            selectGroup(control as GroupLabel ?? (GroupLabel)control.Parent);
+            selectGroup(ClickedGroup(sender));
         }
 
         #region Dispose

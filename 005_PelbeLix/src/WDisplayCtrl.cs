@@ -106,7 +106,7 @@ namespace PelbeLix
                 group.GroupName = group.GroupName;
             }
             panel1.Controls.Add(group);
-            layoutLabels();
+            LayoutGroupLabels(Groups);
 
             if (isTemplate || CurrentGroup == null || !Groups.Contains(CurrentGroup))
             {
@@ -159,7 +159,7 @@ namespace PelbeLix
                 Screens.Add(screen);
             }
             screen.Visible = wall == CurrentGroup;
-            updateCounts();
+            CountGroupScreens(Groups);
             Panel.Invalidate();
             return true;
         }
@@ -184,7 +184,7 @@ namespace PelbeLix
             Panel.Controls.Remove(screen);
             Screens.Remove(screen);
             screen.Visible = true;
-            updateCounts();
+            CountGroupScreens(Groups);
             Panel.Invalidate();
         }
 
@@ -306,7 +306,7 @@ namespace PelbeLix
                     group.LocalizedName = lc.Group;
                     group.GroupName = group.GroupName;
                 }
-                layoutLabels();
+                LayoutGroupLabels(Groups);
             }
         }
 
@@ -343,7 +343,7 @@ namespace PelbeLix
                 TemplateGroupwasDeleted = true;
             }
             CurrentGroup = null;
-            layoutLabels();
+            LayoutGroupLabels(Groups);
             selectGroup(Groups.FirstOrDefault());
             DisplaysDataconnector.ChangesMade();
         }
@@ -377,38 +377,10 @@ namespace PelbeLix
             form.cbWDisplay.Checked = Screens.Count > 0;
         }
 
-        private void layoutLabels()
-        {
-            int left = 0;
-            foreach (var group in Groups)
-            {
-                group.Location = new Point(left, 0);
-                left += group.Width + 2;
-            }
-            BtnAdd.Left = left;
-        }
-
-        private void updateCounts()
-        {
-            foreach (var group in Groups)
-            {
-                group.ScreensCount = Screens.Count(s => s.GroupId == group.GroupName);
-            }
-        }
-
         private void selectGroup(GroupLabel group)
         {
-            if (CurrentGroup != null)
-            {
-                CurrentGroup.BackColor = SystemColors.ButtonHighlight;
-                CurrentGroup.Tag = null;
-            }
+            MarkCurrentGroup(CurrentGroup, group);
             CurrentGroup = group;
-            if (CurrentGroup != null)
-            {
-                CurrentGroup.BackColor = Color.Pink;
-                CurrentGroup.Tag = "Selected";
-            }
             SetCurrentGroupScreensVisibility();
         }
 
@@ -424,8 +396,7 @@ namespace PelbeLix
 
         private void groupLabel_Click(object sender, EventArgs e)
         {
-            var control = (Control)sender;
-            selectGroup(control as GroupLabel ?? (GroupLabel)control.Parent);
+            selectGroup(ClickedGroup(sender));
         }
 
         private void editor_ValueChanged(object sender, EventArgs e)
