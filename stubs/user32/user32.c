@@ -6,9 +6,11 @@
  * ends in the same two parts as the Driver value that stubs/eldelin writes for that head).
  * The structs are laid out as PelbeLix's Win32ApiHelper and DisplayDevInformation declare them.
  */
+#include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
+#include <unistd.h>
 #include <X11/Xlib.h>
 #include <X11/extensions/Xinerama.h>
 
@@ -53,13 +55,25 @@ typedef struct {
     char DeviceID[128]; char DeviceKey[128];
 } DISPLAY_DEVICEA;
 
-/* Reads the heads of the X display named by DISPLAY; returns their count, at most max. */
+/* The one connection of the process to the X display named by DISPLAY, opened on the first call
+ * (again while the server is slow to accept one) and kept open; the lock lets threads share it. */
+static Display *display;
+static pthread_mutex_t display_lock = PTHREAD_MUTEX_INITIALIZER;
+
+/* Reads the heads of the X display; returns their count, at most max. */
 static int read_heads(XineramaScreenInfo *heads, int max)
 {
-    int count = 0;
-    Display *display = XOpenDisplay(NULL);
-    if (display == NULL)
+    int count = 0, tries;
+    pthread_mutex_lock(&display_lock);
+    for (tries = 0; display == NULL && tries < 100; tries++) {
+        display = XOpenDisplay(NULL);
+        if (display == NULL)
+            usleep(20000);
+    }
+    if (display == NULL) {
+        pthread_mutex_unlock(&display_lock);
         return 0;
+    }
     if (XineramaIsActive(display)) {
         XineramaScreenInfo *info = XineramaQueryScreens(display, &count);
         if (count > max)
@@ -75,7 +89,7 @@ static int read_heads(XineramaScreenInfo *heads, int max)
         heads[0].height = HeightOfScreen(screen);
         count = 1;
     }
-    XCloseDisplay(display);
+    pthread_mutex_unlock(&display_lock);
     return count;
 }
 
