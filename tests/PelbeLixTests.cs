@@ -166,6 +166,13 @@ namespace Tests
             Assert.Equal(new Point(0, 0), first.Location);
             Assert.False(form.cbMDisplay.Checked);
 
+            // From Mirror a screen goes to the origin cell; taken, the screen stays in its group.
+            var second = Screen(form.iDisplayCtrl, "Display 1");
+            Drop(second, form.mDisplayCtrl.Panel, new Point(300, 150));
+            Drop(second, form.wDisplayCtrl.Panel, new Point(75, 65));
+            Assert.Same(form.mDisplayCtrl.Panel, second.Parent);
+            Assert.Equal(1, form.mDisplayCtrl.Groups[0].ScreensCount);
+
             Drop(third, form.iDisplayCtrl.Panel, new Point(250, 400));
             Assert.Same(form.iDisplayCtrl.Panel, third.Parent);
             Assert.Equal(1, form.wDisplayCtrl.Groups[0].ScreensCount);
@@ -238,22 +245,25 @@ namespace Tests
         {
             Start();
             Drop(Screen(form.iDisplayCtrl, "Display 1"), form.mDisplayCtrl.Panel, new Point(300, 150));
+            // Wall A stays empty; the screen goes to cell (0, 1) of wall B, whose last column is free.
+            form.wDisplayCtrl.BtnAdd_Click(null, EventArgs.Empty);
+            form.wDisplayCtrl.CurrentGroup.WallDisplayCol = 3;
             var wall = Screen(form.iDisplayCtrl, "Display 2");
-            Drop(wall, form.wDisplayCtrl.Panel, new Point(70, 10));
+            Drop(wall, form.wDisplayCtrl.Panel, new Point(10, 70));
             wall.IsRotated = true;
 
             Apply();
 
             Assert.Equal(1, DeviceMap.GetValue("Display 0"));
             Assert.Equal(0x40000000, DeviceMap.GetValue("Display 1"));
-            Assert.Equal(unchecked((int)0x80002010), DeviceMap.GetValue("Display 2"));
+            Assert.Equal(unchecked((int)0x80002030), DeviceMap.GetValue("Display 2"));
             var walls = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\ELDELIN\WDISPLAY");
             Assert.Equal(1, walls.GetValue("WallCount"));
-            Assert.Equal(2, walls.OpenSubKey("Wall0").GetValue("WallDisplayCol"));
+            Assert.Equal(3, walls.OpenSubKey("Wall0").GetValue("WallDisplayCol"));
             Assert.Equal(1, Registry.LocalMachine.OpenSubKey(@"SOFTWARE\ELDELIN\MDISPLAY").GetValue("ScreenCount"));
             Assert.Equal("1", Screen(form.iDisplayCtrl, "Display 0").MainTextlbl.Text);
             Assert.Equal("M-A1", Screen(form.mDisplayCtrl, "Display 1").MainTextlbl.Text);
-            Assert.Equal("W-A2", wall.MainTextlbl.Text);
+            Assert.Equal("W-B4", wall.MainTextlbl.Text);
             Assert.False(form.WasChanged);
         }
 
@@ -272,6 +282,17 @@ namespace Tests
             Call("BtnCancel_Click", null, EventArgs.Empty);
             Assert.Equal(DialogResult.Cancel, form.DialogResult);
             Assert.Equal(0x40000000, DeviceMap.GetValue("Display 1"));
+        }
+
+        [Fact]
+        public void StartWithoutTheDriverEndsAfterTheMessage()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\ELDELIN iDisplay");
+            var main = typeof(Form1).Assembly.GetType("PelbeLix.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+
+            var shown = Dialogs.Answer(() => main.Invoke(null, null), "OK");
+
+            Assert.Single(shown);
         }
 
         [Fact]
@@ -303,11 +324,14 @@ namespace Tests
         public void SetQualityIsSavedOnApply()
         {
             Start();
+            var at = Point.Empty;
             Dialogs.Answer(() => Call("qmi_Click", null, EventArgs.Empty), new Action<Form>(quality =>
             {
+                at = quality.Location;
                 quality.Controls.OfType<NumericUpDown>().Single().Value = 55;
                 quality.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick();
             }));
+            Assert.Equal(Field<Button>("btnConfig").PointToScreen(Point.Empty), at);
             Assert.True(form.WasChanged);
 
             Apply();
@@ -330,7 +354,7 @@ namespace Tests
             }
             Call("rebuildConfigContextMenu");
             Drop(Screen(form.iDisplayCtrl, "Display 1"), form.mDisplayCtrl.Panel, new Point(300, 150));
-            Drop(Screen(form.iDisplayCtrl, "Display 2"), form.wDisplayCtrl.Panel, new Point(70, 70));
+            Drop(Screen(form.iDisplayCtrl, "Display 2"), form.wDisplayCtrl.Panel, new Point(10, 70));
 
             Dialogs.Answer(() => ProfileMenu(2).PerformClick(), "Office");
 
@@ -341,12 +365,17 @@ namespace Tests
 
             Drop(Screen(form.mDisplayCtrl, "Display 1"), form.iDisplayCtrl.Panel, new Point(250, 400));
             Drop(Screen(form.wDisplayCtrl, "Display 2"), form.iDisplayCtrl.Panel, new Point(250, 400));
+            form.mDisplayCtrl.BtnAdd_Click(null, EventArgs.Empty);
             ProfileMenu(3).MenuItems[0].PerformClick();
 
             Assert.Equal("0", Screen(form.mDisplayCtrl, "Display 1").GroupId);
-            Assert.Equal(new Point(60, 60), Screen(form.wDisplayCtrl, "Display 2").Location);
+            Assert.Equal(new Point(0, 60), Screen(form.wDisplayCtrl, "Display 2").Location);
             Assert.Equal("Display 0", form.iDisplayCtrl.Screens.Single().ScreenName);
             Assert.True(form.WasChanged);
+            // The group made current before the load is gone; a new mirror screen joins a listed one.
+            var joined = Screen(form.iDisplayCtrl, "Display 0");
+            Drop(joined, form.mDisplayCtrl.Panel, new Point(300, 150));
+            Assert.Contains(form.mDisplayCtrl.Groups, g => g.GroupName == joined.GroupId && g.ScreensCount == 2);
 
             var shown = Dialogs.Answer(() => ProfileMenu(4).MenuItems[0].PerformClick(), "Yes", "OK");
             Assert.Equal(new[] { "Are you sure you want to delete 'Office'?", "Deleted successfully" }, shown);

@@ -852,6 +852,7 @@ namespace PelbeLix
             if (_source3 != _destination3)
             {
                 WasChanged = true;
+                var sourceGroupId = data.GroupId;
                 data.GroupId = "0";
                 #region Source - IdDisplayTable
 
@@ -913,9 +914,15 @@ namespace PelbeLix
 
                     if (_destination3.Parent.GetType() == typeof(WDisplayCtrl))
                     {
-                        // From mirror mode the screen goes to the wall's origin cell, and whether
-                        // it was placed is not checked.
-                        wDisplayCtrl.AddWScreen(data, false, 0, 0, true, true, false);
+                        // From mirror mode the screen goes to the wall's origin cell. A refused
+                        // drop puts it back into its mirror group.
+                        if (!wDisplayCtrl.AddWScreen(data, false, 0, 0, true, true, false))
+                        {
+                            data.GroupId = sourceGroupId;
+                            mDisplayCtrl.AddScreen(data, true);
+                            cbMDisplay.Checked = true;
+                            return;
+                        }
 
                         if (wDisplayCtrl.Screens.Count > 0)
                         {
@@ -1662,7 +1669,7 @@ namespace PelbeLix
         {
             var qf = new SetQualityForm(this.manageRegistry.Quality, LocaleModel);
 
-            qf.Location = btnConfig.PointToScreen(btnConfig.Location);
+            qf.Location = btnConfig.Parent.PointToScreen(btnConfig.Location);
 
             var dRes = qf.ShowDialog();
 
@@ -1768,7 +1775,7 @@ namespace PelbeLix
                     ScreenNumber = new Func<string>(() =>
                     {
                         // The screen number follows the screen's cell in its wall grid
-                        uint columns = (uint)wDisplayCtrl.Screens.Where(p => p.GroupId == s.GroupId).Max(p => p.Location.X) / (uint)wDisplayCtrl.CurrentSize.Height + 1u;
+                        uint columns = (uint)wDisplayCtrl.Groups.First(g => g.GroupName == s.GroupId).WallDisplayCol;
                         uint row = (uint)s.Location.Y / (uint)wDisplayCtrl.CurrentSize.Width;
                         uint column = (uint)s.Location.X / (uint)wDisplayCtrl.CurrentSize.Height;
                         return (column + row * columns).ToString();

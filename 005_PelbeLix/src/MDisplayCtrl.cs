@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using PelbeLix.Enums;
 
 namespace PelbeLix
@@ -41,6 +42,7 @@ namespace PelbeLix
         {
             InitializeComponent();
             Screens = new ObservableCollection<CutsomCtrl>();
+            panel1.ControlRemoved += panel1_ControlRemoved;
             AddLabel(new GroupLabel(LocalizedGroupName) { GroupName = "0", ScreensCount = 0 }, true, false);
         }
 
@@ -159,12 +161,20 @@ namespace PelbeLix
         {
             groups.Remove(group);
             panel1.Controls.Remove(group);
-            if (group == currentGroup)
+            SetBtnAddLeft();
+        }
+
+        /// <summary>
+        /// When the current group's label is removed, here or by the profile load, group "0" or
+        /// the first group left becomes current, so a new mirror screen joins a group that is shown.
+        /// </summary>
+        private void panel1_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (e.Control == currentGroup)
             {
                 currentGroup = null;
                 selectGroup(groups.FirstOrDefault(g => g.GroupName == "0") ?? groups.FirstOrDefault());
             }
-            SetBtnAddLeft();
         }
 
         private void selectGroup(GroupLabel group)

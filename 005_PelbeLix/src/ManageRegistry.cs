@@ -302,7 +302,7 @@ namespace PelbeLix
                         int indexOfCurrentWall = prims.IndexOf(kv);
                         string currentValueNameSpace = string.Format("Wall{0}", indexOfCurrentWall);
 
-                        var group = wdisplayCtrl.Groups.ElementAt(indexOfCurrentWall);
+                        var group = groupsWithScreens.ElementAt(indexOfCurrentWall);
 
                         var subKey = wDisplay.OpenSubKey(currentValueNameSpace, true);
                         if (subKey == null)

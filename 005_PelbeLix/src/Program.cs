@@ -11,7 +11,12 @@ namespace PelbeLix
         [STAThread]
         static void Main()
         {
-            Application.Run(new Form1());
+            // Form1 closes itself when the driver is missing or the reset is cancelled.
+            var form = new Form1();
+            if (!form.IsDisposed)
+            {
+                Application.Run(form);
+            }
         }
     }
 }

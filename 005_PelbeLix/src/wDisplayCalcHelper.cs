@@ -28,12 +28,13 @@ namespace PelbeLix
                     // Throws DivideByZeroException if the current size is zero in either
                     // dimension.
                     uint maxRows = (UInt32)collecion.Max(p=>p.Location.Y) / (UInt32)wdisplayCtrl.CurrentSize.Width;
-                    uint maxCols = (UInt32)collecion.Max(p => p.Location.X) / (UInt32)wdisplayCtrl.CurrentSize.Height + 1;
+                    uint maxCols = (UInt32)@group.WallDisplayCol;
                     foreach (var collectionItem in collecion)
                     {
-                        // Throws if the group id is not a decimal number; ToString("X1") below
-                        // widens rather than truncates above 15.
-                        uint groupId = UInt32.Parse(collectionItem.GroupId);
+                        // The group id is the wall's place among the walls with screens, the N of
+                        // the WallN subkey it is saved under; ToString("X1") below widens rather
+                        // than truncates above 15.
+                        uint groupId = (UInt32)result.Count;
                         UInt32 screentColNumber = (UInt32)collectionItem.Location.Y / (UInt32)wdisplayCtrl.CurrentSize.Width;
                         UInt32 screenRowNumber = (UInt32)collectionItem.Location.X / (UInt32)wdisplayCtrl.CurrentSize.Height;
                         // With maxCols 3, a screen at column 1, row 2 gets 1 + 2*3 = 7.
