@@ -305,16 +305,11 @@ namespace Tests
             Assert.Single(shown);
             Assert.StartsWith("You should apply the new changes in IDisplay panel in order to retrieve the Windows ID for screens: Display 0", shown[0]);
 
-            // One extended screen keeps one splash thread: Mono's forms on several threads at
-            // once are not reliable.
-            Drop(Screen(form.iDisplayCtrl, "Display 0"), form.mDisplayCtrl.Panel, new Point(300, 150));
-            Drop(Screen(form.iDisplayCtrl, "Display 2"), form.mDisplayCtrl.Panel, new Point(300, 150));
             Apply();
             Call("BtnIdentifyscreens_Click", null, EventArgs.Empty);
-            Pump(() => Application.OpenForms.OfType<Splash>().Any());
-            var splash = Application.OpenForms.OfType<Splash>().Single();
-            Assert.Equal(System.Windows.Forms.Screen.AllScreens[1].Bounds, splash.Bounds);
-            Assert.Contains(splash.Controls.OfType<Label>(), l => l.Text == "2");
+            var splashes = Application.OpenForms.OfType<Splash>().ToArray();
+            Assert.Equal(System.Windows.Forms.Screen.AllScreens.Select(s => s.Bounds), splashes.Select(s => s.Bounds));
+            Assert.Equal(new[] { "1", "2", "3" }, splashes.Select(s => s.Controls.OfType<Label>().First().Text));
 
             Call("BtnIdentifyscreens_Click", null, EventArgs.Empty);
             Pump(() => !Application.OpenForms.OfType<Splash>().Any());

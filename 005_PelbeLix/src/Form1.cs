@@ -1275,7 +1275,7 @@ namespace PelbeLix
         {
             var positionsDictionary = Win32ApiHelper.GetPositionsAndWindowsIdsByScreenNumber();
             var controlsWithoutWindowsId = new List<string>();
-            var splashes = new List<Tuple<string, Thread>>();
+            var splashes = new List<Tuple<string, Action>>();
             foreach (var scr in iDisplayCtrl.Screens)
             {
                 string scrNum = scr.IdMappingValue;
@@ -1294,20 +1294,20 @@ namespace PelbeLix
                     }
                     else
                     {
-                        // The delegate is kept so closeAllIdSplash can close this splash later
-                        // from outside its thread.
+                        // The delegate is kept so closeAllIdSplash can close this splash later.
                         CutsomCtrl.ShouldShowSplashDelegate threadShouldShowSplash = scr.ShouldShowSplash;
                         activeIdSplashDelegates.Add(threadShouldShowSplash);
-                        // Each splash runs ShowDialog on its own thread and so has its own message
-                        // loop. scrNum is declared inside the loop body, so each thread reads its
+                        // Each splash is shown without a modal loop on this form's thread, so the
+                        // main form stays usable: under Mono, forms on several threads at once crash
+                        // in the font and drawing libraries, and a modal loop disables every other
+                        // form. scrNum is declared inside the loop body, so each splash reads its
                         // own screen's entry.
-                        var splashForScreen = new Thread(() =>
+                        Action splashForScreen = () =>
                         {
                             var splash = new Splash(scr.ScreenName, positionsDictionary[scrNum].Item2.ToString(), positionsDictionary[scrNum].Item1, threadShouldShowSplash);
-                            splash.ShowDialog();
-                            return;
-                        });
-                        splashes.Add(new Tuple<string, Thread>(scr.ScreenName, splashForScreen));
+                            splash.Show();
+                        };
+                        splashes.Add(new Tuple<string, Action>(scr.ScreenName, splashForScreen));
                     }
                 }
             }
@@ -1321,11 +1321,11 @@ namespace PelbeLix
                     "EldeLin Tool", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
             }
 
-            // Threads start only after the warning box closes, so splashes do not open behind or
+            // Splashes open only after the warning box closes, so they do not open behind or
             // around it.
             foreach (var splash in splashes)
             {
-                splash.Item2.Start();
+                splash.Item2();
             }
         }
 
@@ -1361,8 +1361,7 @@ namespace PelbeLix
 
                 activeIdSplashDelegates.Clear();
 
-                // This short pause lets the splash threads close before the caller goes on to the
-                // registry and the service.
+                // Each splash closes on its timer's next tick, once this form's thread is free.
                 Thread.Sleep(200);
             }
         }
@@ -1830,8 +1829,7 @@ namespace PelbeLix
 
             foreach (var scr in iDisplayCtrl.Screens)
             {
-                // Every splash is switched off on close so its thread can end instead of keeping
-                // its dialog open.
+                // Every splash is switched off on close so that it closes too.
                 scr.ShouldShowSplash(false);
             }
         }

@@ -27,8 +27,8 @@ namespace PelbeLix
         }
 
         /// <summary>
-        /// A click also ends the splash: under Mono the splash, shown as a dialog, takes all
-        /// input from the main form.
+        /// A click also ends the splash: it covers its whole screen, the main form's too when
+        /// they share one.
         /// </summary>
         private void Splash_Click(object sender, EventArgs e)
         {
