@@ -299,7 +299,6 @@ namespace Tests
         public void IdentifyShowsTheWindowsIdOnEachExtendedScreen()
         {
             Start();
-            var identify = Field<CheckBox>("BtnIdentifyscreens");
 
             var shown = Dialogs.Answer(() => Call("BtnIdentifyscreens_Click", null, EventArgs.Empty), "OK");
             Assert.Single(shown);
