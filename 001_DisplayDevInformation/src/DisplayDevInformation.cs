@@ -69,13 +69,14 @@ namespace DisplayDevInformation
         private MONITOR_INFORMATION Collect_Information_From_DeviceID(DISPLAY_DEVICE DD)
         {
             RegistryKey The_Keys;
+            RegistryKey The_Display_Keys;
             string Actual_DeviceID;
             MONITOR_INFORMATION The_D_I = new MONITOR_INFORMATION();
 
             //Open the list of Monitors supported
-            The_Keys = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\DISPLAY");
+            The_Display_Keys = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\DISPLAY");
             string ThisSubKey;
-            foreach (string Sub_A in The_Keys.GetSubKeyNames())
+            foreach (string Sub_A in The_Display_Keys.GetSubKeyNames())
             {
                 //Open the list of all Monitors
                 ThisSubKey = @"SYSTEM\CurrentControlSet\Enum\DISPLAY\" + Sub_A;
@@ -112,6 +113,7 @@ namespace DisplayDevInformation
                 }
                 The_Keys.Close();
             }
+            The_Display_Keys.Close();
             return The_D_I;
         }
 
