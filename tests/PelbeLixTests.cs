@@ -107,6 +107,15 @@ namespace Tests
             Pump(() => !Base.ShowProgressForm);
         }
 
+        /// <summary>
+        /// Wall cells of 80 x 60, so a cell's column follows the width and its row the height.
+        /// </summary>
+        private void WideCells()
+        {
+            form.wDisplayCtrl.screenRatio100 = new Size(80, 60);
+            form.wDisplayCtrl.TriggerZoomEvent();
+        }
+
         [Fact]
         public void StartReadsTheLayoutFromTheRegistry()
         {
@@ -125,6 +134,7 @@ namespace Tests
             Assert.Equal("M-B1", mirrored.MainTextlbl.Text);
             Assert.Equal(new[] { "0", "1" }, form.mDisplayCtrl.Groups.Select(g => g.GroupName));
             Assert.Equal("Group B: ", form.mDisplayCtrl.Groups[1].lblGroupName.Text);
+            Assert.Equal(2, form.mDisplayCtrl.ScreenCount);
             var wall = Screen(form.wDisplayCtrl, "Display 2");
             Assert.Equal("W-B6", wall.MainTextlbl.Text);
             Assert.True(wall.IsRotated);
@@ -244,6 +254,7 @@ namespace Tests
         public void ApplySavesTheCodesRestartsTheDriverAndRefreshesTheIds()
         {
             Start();
+            WideCells();
             Drop(Screen(form.iDisplayCtrl, "Display 1"), form.mDisplayCtrl.Panel, new Point(300, 150));
             // Wall A stays empty; the screen goes to cell (0, 1) of wall B, whose last column is free.
             form.wDisplayCtrl.BtnAdd_Click(null, EventArgs.Empty);
@@ -265,6 +276,28 @@ namespace Tests
             Assert.Equal("M-A1", Screen(form.mDisplayCtrl, "Display 1").MainTextlbl.Text);
             Assert.Equal("W-B4", wall.MainTextlbl.Text);
             Assert.False(form.WasChanged);
+        }
+
+        [Fact]
+        public void ApplyRefreshesTheLabelsPastScreensMissingFromTheDeviceMap()
+        {
+            Start();
+            Drop(Screen(form.iDisplayCtrl, "Display 1"), form.mDisplayCtrl.Panel, new Point(300, 150));
+
+            Call("finalizeApply", false);
+
+            Assert.Null(Screen(form.iDisplayCtrl, "Display 0").IdMappingValue);
+            Assert.Equal("M-A1", Screen(form.mDisplayCtrl, "Display 1").MainTextlbl.Text);
+        }
+
+        [Fact]
+        public void DefaultWallIsWrittenUnderTheDriverKey()
+        {
+            new wDisplay().Create();
+
+            var walls = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\ELDELIN\WDISPLAY");
+            Assert.Equal(1, walls.GetValue("WallCount"));
+            Assert.Equal(2, walls.GetValue("WallDisplayCol"));
         }
 
         [Fact]
@@ -342,13 +375,14 @@ namespace Tests
         public void ProfilesAreAddedLoadedAndDeleted()
         {
             Start();
+            WideCells();
             foreach (var old in ProfileManager.Profiles)
             {
                 ProfileManager.DeleteProfile(old.Guid);
             }
             Call("rebuildConfigContextMenu");
             Drop(Screen(form.iDisplayCtrl, "Display 1"), form.mDisplayCtrl.Panel, new Point(300, 150));
-            Drop(Screen(form.iDisplayCtrl, "Display 2"), form.wDisplayCtrl.Panel, new Point(10, 70));
+            Drop(Screen(form.iDisplayCtrl, "Display 2"), form.wDisplayCtrl.Panel, new Point(90, 70));
 
             Dialogs.Answer(() => ProfileMenu(2).PerformClick(), "Office");
 
@@ -363,9 +397,10 @@ namespace Tests
             ProfileMenu(3).MenuItems[0].PerformClick();
 
             Assert.Equal("0", Screen(form.mDisplayCtrl, "Display 1").GroupId);
-            Assert.Equal(new Point(0, 60), Screen(form.wDisplayCtrl, "Display 2").Location);
+            Assert.Equal(new Point(80, 60), Screen(form.wDisplayCtrl, "Display 2").Location);
             Assert.Equal("Display 0", form.iDisplayCtrl.Screens.Single().ScreenName);
             Assert.True(form.WasChanged);
+            Assert.True(form.cbMDisplay.Checked && form.cbWDisplay.Checked);
             // The group made current before the load is gone; a new mirror screen joins a listed one.
             var joined = Screen(form.iDisplayCtrl, "Display 0");
             Drop(joined, form.mDisplayCtrl.Panel, new Point(300, 150));

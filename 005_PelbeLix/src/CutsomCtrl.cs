@@ -75,6 +75,10 @@ namespace PelbeLix
                 };
 
                 var ctrlMenu = new ContextMenu(menuItems);
+                if (this.ContextMenu != null)
+                {
+                    this.ContextMenu.Dispose();
+                }
                 this.ContextMenu = ctrlMenu;
             }
             else
@@ -166,7 +170,8 @@ namespace PelbeLix
 
             // Set on both the tile and the label, since the label covers part of the tile. Set
             // only here, so later ScreenName changes leave the tooltip unchanged.
-            var tip = new ToolTip();
+            this.components = new System.ComponentModel.Container();
+            var tip = new ToolTip(this.components);
             tip.Active = true;
             tip.ShowAlways = true;
             tip.AutoPopDelay = 5000;

@@ -1490,7 +1490,7 @@ namespace PelbeLix
                                     {
                                         scr.ScreenNumber = Base.ScreensList.First(s => s.Value == scr.ScreenName).Key.ToString();
 
-                                        if (scrPos.ContainsKey(scr.IdMappingValue))
+                                        if (scr.IdMappingValue != null && scrPos.ContainsKey(scr.IdMappingValue))
                                         {
                                             scr.MainTextlbl.Text = scrPos[scr.IdMappingValue].Item2.ToString();
                                             scr.UpdateFont();
@@ -1775,8 +1775,8 @@ namespace PelbeLix
                     {
                         // The screen number follows the screen's cell in its wall grid
                         uint columns = (uint)wDisplayCtrl.Groups.First(g => g.GroupName == s.GroupId).WallDisplayCol;
-                        uint row = (uint)s.Location.Y / (uint)wDisplayCtrl.CurrentSize.Width;
-                        uint column = (uint)s.Location.X / (uint)wDisplayCtrl.CurrentSize.Height;
+                        uint row = (uint)s.Location.Y / (uint)wDisplayCtrl.CurrentSize.Height;
+                        uint column = (uint)s.Location.X / (uint)wDisplayCtrl.CurrentSize.Width;
                         return (column + row * columns).ToString();
                     }).Invoke(),
                     GroupId = s.GroupId,
@@ -1915,7 +1915,7 @@ namespace PelbeLix
                 // panels stay partly rebuilt and only a message is shown.
                 iDisplayCtrl.Screens.Clear();
                 iDisplayCtrl.ScreensCount = 0;
-                foreach (Control item in iDisplayCtrl.Panel.Controls)
+                foreach (Control item in iDisplayCtrl.Panel.Controls.Cast<Control>().ToList())
                 {
                     item.Dispose();
                 }
@@ -1968,7 +1968,7 @@ namespace PelbeLix
 
                 mDisplayCtrl.Screens.Clear();
                 mDisplayCtrl.ScreenCount = 0;
-                foreach (Control item in mDisplayCtrl.Panel.Controls)
+                foreach (Control item in mDisplayCtrl.Panel.Controls.Cast<Control>().ToList())
                 {
                     item.Dispose();
                 }
@@ -2040,7 +2040,7 @@ namespace PelbeLix
                 wDisplayCtrl.TemplateGroupwasDeleted = false;
 
                 wDisplayCtrl.Screens.Clear();
-                foreach (Control item in wDisplayCtrl.Panel.Controls)
+                foreach (Control item in wDisplayCtrl.Panel.Controls.Cast<Control>().ToList())
                 {
                     item.Dispose();
                 }
@@ -2092,8 +2092,8 @@ namespace PelbeLix
                     int y;
                     y = (int)Math.Ceiling((double)(scrNumInt + 1) / group.WallDisplayCol) - 1;
                     wDisplayCtrl.AddWScreen(wScreen, true
-                        , x * wDisplayCtrl.CurrentSize.Height
-                        , y * wDisplayCtrl.CurrentSize.Width
+                        , x * wDisplayCtrl.CurrentSize.Width
+                        , y * wDisplayCtrl.CurrentSize.Height
                         , false
                         , false
                         , true);
@@ -2110,6 +2110,9 @@ namespace PelbeLix
                 wDisplayCtrl.SetCurrentGroupScreensVisibility();
 
                 BtnIdentifyscreens.Enabled = (iDisplayCtrl.Screens != null && iDisplayCtrl.Screens.Any());
+                // The modes follow the loaded panels, as after a drop, so Apply saves them.
+                cbMDisplay.Checked = mDisplayCtrl.Screens.Any();
+                cbWDisplay.Checked = wDisplayCtrl.Screens.Any();
                 // A loaded profile changes only the panels. It reaches the registry only when the
                 // user applies it.
                 WasChanged = true;

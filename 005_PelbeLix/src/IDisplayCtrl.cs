@@ -27,13 +27,13 @@ namespace PelbeLix
         }
 
         /// <summary>
-        /// Screens counted from the sixteenth on are greyed and renamed from a counter that starts
+        /// Screens counted past the sixteenth are greyed and renamed from a counter that starts
         /// at 30, so they stay distinct from the real names.
         /// </summary>
         public override void AddScreen(CutsomCtrl screen, bool hasGroupNumber)
         {
             ScreensCount++;
-            if (ScreensCount >= TopLimitScreenCount)
+            if (ScreensCount > TopLimitScreenCount)
             {
                 screen.BackColor = System.Drawing.Color.Gray;
                 screen.ScreenName = artibatryName.ToString();
@@ -46,6 +46,7 @@ namespace PelbeLix
             screen.MainTextlbl.Location = refrenceScreen.MainTextlbl.Location;
             screen.MainTextlbl.Font = refrenceScreen.MainTextlbl.Font;
             screen.Size = refrenceScreen.Size;
+            refrenceScreen.Dispose();
             screen.functionType = FunctionType.iDisplay;
             screen.UpdateFont();
             Panel.Controls.Add(screen);

@@ -220,6 +220,11 @@ namespace PelbeLix
                 }
                 tmp.Add("BezelHeight", BezelHeight);
 
+                if (subKey != null)
+                {
+                    subKey.Close();
+                }
+
                 res.Add(tmp);
             }
 
@@ -263,6 +268,10 @@ namespace PelbeLix
                     iDisplay.SetValue("Feature", 1, RegistryValueKind.DWord);
 
                 #region save MDisplay
+                if (mDisplay != null)
+                {
+                    mDisplay.Close();
+                }
                 mDisplay = this.ELDELINRegKey.CreateSubKey("MDISPLAY");
 
                 mDisplay.SetValue("ScreenCount", mdisplayCtrl.Groups.Count, RegistryValueKind.DWord);
@@ -316,6 +325,7 @@ namespace PelbeLix
                         subKey.SetValue("WallDisplayRow", group.WallDisplayRow, RegistryValueKind.DWord);
                         subKey.SetValue("BezelWidth", group.BezelWidth, RegistryValueKind.DWord);
                         subKey.SetValue("BezelHeight", group.BezelHeight, RegistryValueKind.DWord);
+                        subKey.Close();
 
                         foreach (var item in prims.ElementAt(indexOfCurrentWall))
                         {
@@ -358,8 +368,7 @@ namespace PelbeLix
                 }
             }
 
-            // With walls off, every Wall subkey is deleted and WallCount is still written from the
-            // screen-holding groups.
+            // With walls off, every Wall subkey is deleted and WallCount becomes 0 with them.
             if (!wdisplayActive)
             {
                 try
@@ -373,7 +382,7 @@ namespace PelbeLix
                         existingWDisplayReg.DeleteSubKey(item);
                     }
 
-                    existingWDisplayReg.SetValue("WallCount", wdisplayCtrl.Groups.Count(g => g.ScreensCount > 0));
+                    existingWDisplayReg.SetValue("WallCount", 0);
                     existingWDisplayReg.Close();
 
                 }
@@ -384,8 +393,8 @@ namespace PelbeLix
         }
 
         /// <summary>
-        /// Reads ScreenCount only when MDISPLAY was not already open, creating the key on the way;
-        /// otherwise it returns 0.
+        /// Reads ScreenCount from MDISPLAY, creating the key when it was not already open; 0 when
+        /// the value is missing.
         /// </summary>
         public int GetRegScreenCount()
         {
@@ -394,8 +403,8 @@ namespace PelbeLix
             if (this.mDisplay == null)
             {
                 this.mDisplay = this.ELDELINRegKey.CreateSubKey("MDISPLAY", RegistryKeyPermissionCheck.ReadWriteSubTree);
-                Int32.TryParse(this.mDisplay.DwordToString("ScreenCount"), out existingScreenCount);
             }
+            Int32.TryParse(this.mDisplay.DwordToString("ScreenCount"), System.Globalization.NumberStyles.HexNumber, null, out existingScreenCount);
 
             return existingScreenCount;
         }

@@ -356,11 +356,11 @@ namespace PelbeLix
                     Logger.WriteLog(string.Format("GetPositionsAndWindowsIdsByScreenNumber, After QueryDisplayConfig: PathCount is {0}. ModeCount is {1}.", pathCount, modeCount));
 
                     var rectAndIds = windowsIdByScreenRectangle();
-                    // Keeps only modes whose id equals the source id of an active path. Unused
-                    // array slots stay zeroed with id 0, and the id != 0 test keeps those zeroed
-                    // path slots from matching zeroed mode slots. The rectangle is then read
-                    // through the sourceMode view of the union.
-                    var relevantModes = modeInfos.Where(d => displayPaths.Select(p => p.sourceInfo.id).Contains(d.id) && d.id != 0);
+                    // Keeps only source modes whose id equals the source id of an active path;
+                    // a source may have id 0. Unused array slots stay zeroed with no mode type,
+                    // so the type test keeps them out. The rectangle is then read through the
+                    // sourceMode view of the union.
+                    var relevantModes = modeInfos.Where(d => displayPaths.Select(p => p.sourceInfo.id).Contains(d.id) && d.infoType == DISPLAYCONFIG_MODE_INFO_TYPE.DISPLAYCONFIG_MODE_INFO_TYPE_SOURCE);
                     Logger.WriteLog(string.Format("GetPositionsAndWindowsIdsByScreenNumber: Relevant modes count is {0}.", relevantModes.Count()));
                     foreach (var mode in relevantModes)
                     {
@@ -375,9 +375,10 @@ namespace PelbeLix
                         var rectAndId = rectAndIds.FirstOrDefault(p => p.Item1.Equals(rect));
                         if (rectAndId != null)
                         {
-                            // Add throws ArgumentException on a repeated key. The catch below logs
-                            // it, and the entries added before that stay in the cache.
-                            _positionsAndWindowsIdsByScreenNumber.Add(key, rectAndId);
+                            // Source ids count per adapter, so a second adapter can repeat a key;
+                            // the first entry for a key is kept and the other screens still follow.
+                            if (!_positionsAndWindowsIdsByScreenNumber.ContainsKey(key))
+                                _positionsAndWindowsIdsByScreenNumber.Add(key, rectAndId);
                         }
                         else
                         {
@@ -500,7 +501,7 @@ namespace PelbeLix
 
                         // Only this branch reads DisplayDevInformation. Other versions get an
                         // empty list, which makes callers fall back to screen order.
-                        if (osVer.Platform == PlatformID.Win32NT && osVer.Version.Major >= 6 && osVer.Version.Minor >= 1)
+                        if (osVer.Platform == PlatformID.Win32NT && osVer.Version >= new Version(6, 1))
                         {
                             DisplayDevInformation.DisplayDevInformation displayDevInformation = new DisplayDevInformation.DisplayDevInformation();
 
@@ -527,7 +528,7 @@ namespace PelbeLix
                             if (_monitorsInfo.GroupBy(m => m.Registry_Key).Any(x => x.Count() > 1))
                             {
                                 _monitorsInfo = _monitorsInfo.
-                                OrderBy(m => m.Device_Name.Substring(m.Device_Name.IndexOf("DISPLAY") + "DISPLAY".Length, 1)).
+                                OrderBy(m => Convert.ToInt32(m.Device_Name.Substring(m.Device_Name.IndexOf("DISPLAY") + "DISPLAY".Length).Split('\\')[0])).
                                 ThenBy(monitor => Convert.ToInt64(monitor.Registry_Key.Substring(monitor.Registry_Key.IndexOf("UID") + 3))).ToList();
                             }
                             else
@@ -543,13 +544,13 @@ namespace PelbeLix
                             //     Hence, due to this issue, we are exchanging the Registry_Key, so we can map properly the rectangle+position (screen number->id) in
                             //     the public function "GetPositionsAndWindowsIdsByScreenNumber()".
                             var vertical = _monitorsInfo.FirstOrDefault(m => m.Device_Name.Substring(m.Device_Name.IndexOf("DISPLAY") + "DISPLAY".Length, 2) == @"1\");
-                            // Moves the "\\.\DISPLAY1\" entry to index 0 and puts the former first
-                            // entry at index 1. Screens are numbered from this order.
-                            if (_monitorsInfo.First().Device_Name != vertical.Device_Name)
+                            // Moves the "\\.\DISPLAY1\" entry to index 0, so the former first
+                            // entry follows at index 1 and the rest keep their order. Screens are
+                            // numbered from this order.
+                            if (vertical.Device_Name != null && _monitorsInfo.First().Device_Name != vertical.Device_Name)
                             {
-                                var temp = _monitorsInfo.First();
-                                _monitorsInfo[0] = vertical;
-                                _monitorsInfo[1] = temp;
+                                _monitorsInfo.Remove(vertical);
+                                _monitorsInfo.Insert(0, vertical);
                             }
                         }
                         else

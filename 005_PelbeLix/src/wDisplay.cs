@@ -28,14 +28,14 @@ namespace PelbeLix
 
             // OpenSubKey returns null when a key is missing; the next line then throws if the base
             // key is absent.
-            ELDELINRegKey = baseKey.OpenSubKey(RegKeyBase);
+            ELDELINRegKey = baseKey.OpenSubKey(RegKeyBase, true);
             _wDisplay = ELDELINRegKey.OpenSubKey("WDISPLAY");
     
         }
         public void Create()
         {
             // Opened writable here, unlike the read-only key from the constructor; the parent key
-            // is read-only, so CreateSubKey may throw.
+            // is writable, so CreateSubKey can create it.
             _wDisplay = ELDELINRegKey.CreateSubKey("WDISPLAY");
             _wDisplay.SetValue("WallCount", 1, RegistryValueKind.DWord);
             _wDisplay.SetValue("WallDisplayHeight", 438, RegistryValueKind.DWord);

@@ -27,7 +27,7 @@ namespace PelbeLix
                 {
                     // Throws DivideByZeroException if the current size is zero in either
                     // dimension.
-                    uint maxRows = (UInt32)collecion.Max(p=>p.Location.Y) / (UInt32)wdisplayCtrl.CurrentSize.Width;
+                    uint maxRows = (UInt32)collecion.Max(p=>p.Location.Y) / (UInt32)wdisplayCtrl.CurrentSize.Height;
                     uint maxCols = (UInt32)@group.WallDisplayCol;
                     foreach (var collectionItem in collecion)
                     {
@@ -35,8 +35,8 @@ namespace PelbeLix
                         // the WallN subkey it is saved under; ToString("X1") below widens rather
                         // than truncates above 15.
                         uint groupId = (UInt32)result.Count;
-                        UInt32 screentColNumber = (UInt32)collectionItem.Location.Y / (UInt32)wdisplayCtrl.CurrentSize.Width;
-                        UInt32 screenRowNumber = (UInt32)collectionItem.Location.X / (UInt32)wdisplayCtrl.CurrentSize.Height;
+                        UInt32 screentColNumber = (UInt32)collectionItem.Location.Y / (UInt32)wdisplayCtrl.CurrentSize.Height;
+                        UInt32 screenRowNumber = (UInt32)collectionItem.Location.X / (UInt32)wdisplayCtrl.CurrentSize.Width;
                         // With maxCols 3, a screen at column 1, row 2 gets 1 + 2*3 = 7.
                         uint screenNumber = screenRowNumber + screentColNumber * maxCols;
                         collectionItem.ScreenNumber = screenNumber.ToString();
