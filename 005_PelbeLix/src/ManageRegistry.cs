@@ -299,6 +299,10 @@ namespace PelbeLix
 
                 if (prims != null)
                 {
+                    if (wDisplay != null)
+                    {
+                        wDisplay.Close();
+                    }
                     wDisplay = this.ELDELINRegKey.CreateSubKey("WDISPLAY");
 
                     int ScreenCount = groupsWithScreens.Count();
