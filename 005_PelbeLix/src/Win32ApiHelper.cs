@@ -378,7 +378,9 @@ namespace PelbeLix
                             // Source ids count per adapter, so a second adapter can repeat a key;
                             // the first entry for a key is kept and the other screens still follow.
                             if (!_positionsAndWindowsIdsByScreenNumber.ContainsKey(key))
+                            {
                                 _positionsAndWindowsIdsByScreenNumber.Add(key, rectAndId);
+                            }
                         }
                         else
                         {
